@@ -24,6 +24,17 @@ namespace Simnet
         /// </summary>
         proxy_simnet_interface* mp_proxy;
 
+        protected cs_proxy_simnet()
+        {
+            mp_proxy = (proxy_simnet_interface*)Marshal.AllocHGlobal(sizeof(proxy_simnet_interface));
+        }
+
+        void cs_proxy_simnet_finalize()
+        {
+            Marshal.FreeHGlobal((IntPtr)mp_proxy);
+            mp_proxy = null;
+        }
+
         public abstract void on_connected_tcp();
         public abstract void on_disconnected_tcp();
         public abstract void on_object_create();
