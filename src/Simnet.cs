@@ -43,11 +43,11 @@ namespace Simnet
         public abstract void on_information_test_disconnected();
         public abstract void on_information_test_sync(uint in_sync_model, double in_elapsed, double in_limit, string_2048_t* in_buffer);
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool s)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (s)
+            if (disposing)
             {
-                // Only a call with s true releases the native proxy; a call with false frees
+                // Only a call with disposing true releases the native proxy; a call with false frees
                 // nothing.
                 cs_proxy_simnet_finalize();
             }
